@@ -29,7 +29,7 @@ namespace CuteMobileSearch.OleDAL
 			parameters[2].Value = objList.City;
 			parameters[3].Value = objList.Cardtype;
 
-			int res=OleDBHelper.ExecuteCommand(strSql.ToString());
+			int res=OleDBHelper.ExecuteCommand(strSql.ToString(), parameters);
             return res;
 		}
 

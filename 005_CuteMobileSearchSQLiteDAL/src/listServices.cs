@@ -39,7 +39,7 @@ namespace CuteMobileSearch.SQLiteDAL
 			parameters[3].Value = objList.Cardtype;
 
 			int result;
-			result = SqliteHelper.ExecuteCommand(strSql.ToString());
+			result = SqliteHelper.ExecuteCommand(strSql.ToString(), parameters);
 			return result;
 		}
 

@@ -35,7 +35,7 @@ namespace CuteMobileSearch.SQLServerDAL
             parameters[2].Value = objList.City;
             parameters[3].Value = objList.Cardtype;
             int rowsAffected;
-            rowsAffected = SqlServerDBHelper.ExecuteCommand(strSql.ToString());
+            rowsAffected = SqlServerDBHelper.ExecuteCommand(strSql.ToString(), parameters);
             return rowsAffected;
         }
 
