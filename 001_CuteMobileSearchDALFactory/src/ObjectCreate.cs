@@ -11,7 +11,7 @@ namespace CuteMobileSearch.DALFactory
        
 
         /// <summary>
-        /// Any load or construction failure is swallowed and returns null, and CreateInstance also
+        /// A load or construction failure is thrown on, naming the assembly; CreateInstance
         /// returns null when the type is not found.
         /// </summary>
         private static object CreateObjectNoCache(string AssemblyPath, string classNamespace)
@@ -21,9 +21,9 @@ namespace CuteMobileSearch.DALFactory
                 object o = Assembly.Load(AssemblyPath).CreateInstance(classNamespace);
                 return o;
             }
-            catch
+            catch (System.Exception ex)
             {
-                return null;
+                throw new ConfigurationErrorsException("无法创建 DAL 设置所指的数据访问层：" + AssemblyPath, ex);
 
             }
         }
@@ -69,7 +69,7 @@ namespace CuteMobileSearch.DALFactory
             string classnamesapce = asseblyDAL + ".listServices";
             object objType = CreateObjectNoCache(asseblyDAL, classnamesapce);
             // The cast throws InvalidCastException if the loaded type does not implement Ilist,
-            // but a null from a failed load casts to null.
+            // but a null from a missing type casts to null.
             return (IDAL.Ilist)objType;
 
         }

@@ -12,12 +12,12 @@ namespace Talretec.DBUtility
         private static readonly string connString = ConfigurationManager.ConnectionStrings["SQLite"].ConnectionString;
 
         /// <summary>
-        /// 执行增删改命令，返回受影响的行数；SQL Server 的 @@IDENTITY 在 SQLite 中名为 last_insert_rowid()
+        /// 执行增删改命令，返回受影响的行数
         /// </summary>
         public static int ExecuteCommand(string sql, params SQLiteParameter[] values)
         {
             using (SQLiteConnection connection = new SQLiteConnection(connString))
-            using (SQLiteCommand command = new SQLiteCommand(sql.Replace("@@IDENTITY", "last_insert_rowid()"), connection))
+            using (SQLiteCommand command = new SQLiteCommand(sql, connection))
             {
                 command.Parameters.AddRange(values);
                 connection.Open();

@@ -27,7 +27,7 @@ namespace CuteMobileSearch.SQLiteDAL
 			strSql.Append("num,code,city,cardtype)");
 			strSql.Append(" VALUES(");
 			strSql.Append("@num,@code,@city,@cardtype)");
-			strSql.Append(";SELECT @@IDENTITY");
+			strSql.Append(";SELECT last_insert_rowid()");
 			SQLiteParameter[] parameters = {
 					new SQLiteParameter("@num", DbType.String,8),
 					new SQLiteParameter("@code", DbType.String,8),
