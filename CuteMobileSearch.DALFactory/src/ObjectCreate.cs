@@ -14,16 +14,16 @@ namespace CuteMobileSearch.DALFactory
         /// A load or construction failure is thrown on, naming the assembly; CreateInstance
         /// returns null when the type is not found.
         /// </summary>
-        private static object CreateObjectNoCache(string AssemblyPath, string classNamespace)
+        private static object CreateObjectNoCache(string assemblyName, string typeName)
         {
             try
             {
-                object o = Assembly.Load(AssemblyPath).CreateInstance(classNamespace);
+                object o = Assembly.Load(assemblyName).CreateInstance(typeName);
                 return o;
             }
             catch (System.Exception ex)
             {
-                throw new ConfigurationErrorsException("无法创建 DAL 设置所指的数据访问层：" + AssemblyPath, ex);
+                throw new ConfigurationErrorsException("无法创建 DAL 设置所指的数据访问层：" + assemblyName, ex);
 
             }
         }
@@ -42,17 +42,17 @@ namespace CuteMobileSearch.DALFactory
             }
         }
 
-        public static readonly string asseblyDAL = ConfigurationManager.AppSettings["DAL"];
+        public static readonly string assemblyDAL = ConfigurationManager.AppSettings["DAL"];
 
-        private static object CreateObjectWithCache(string assemblyPath,string classNamesace)
+        private static object CreateObjectWithCache(string assemblyName,string typeName)
         {
             // The cached value is always overwritten below, so every call loads and instantiates
             // anew.
-            object objType = DataByCache.GetCache(classNamesace);
+            object objType = DataByCache.GetCache(typeName);
             try
             {
-               objType =Assembly.Load(assemblyPath).CreateInstance(classNamesace);
-               DataByCache.SetCache(classNamesace, objType);
+               objType =Assembly.Load(assemblyName).CreateInstance(typeName);
+               DataByCache.SetCache(typeName, objType);
             }
             catch
             {
@@ -66,8 +66,8 @@ namespace CuteMobileSearch.DALFactory
         {
             // The type name is built from the setting, so the "DAL" assembly must contain a
             // listServices type in a namespace named after that assembly.
-            string classnamesapce = asseblyDAL + ".listServices";
-            object objType = CreateObjectNoCache(asseblyDAL, classnamesapce);
+            string typeName = assemblyDAL + ".listServices";
+            object objType = CreateObjectNoCache(assemblyDAL, typeName);
             // The cast throws InvalidCastException if the loaded type does not implement Ilist,
             // but a null from a missing type casts to null.
             return (IDAL.Ilist)objType;
