@@ -18,8 +18,7 @@ namespace CuteMobileSearch.DALFactory
         {
             try
             {
-                object o = Assembly.Load(assemblyName).CreateInstance(typeName);
-                return o;
+                return Assembly.Load(assemblyName).CreateInstance(typeName);
             }
             catch (System.Exception ex)
             {
@@ -31,13 +30,11 @@ namespace CuteMobileSearch.DALFactory
         {
             public static object GetCache(string CacheKey)
             {
-                System.Web.Caching.Cache objCache = HttpRuntime.Cache;
-                return objCache[CacheKey];
+                return HttpRuntime.Cache[CacheKey];
             }
             public static void SetCache(string CacheKey, object objObject)
             {
-                System.Web.Caching.Cache objCache = HttpRuntime.Cache;
-                objCache.Insert(CacheKey, objObject);
+                HttpRuntime.Cache.Insert(CacheKey, objObject);
 
             }
         }
@@ -67,10 +64,9 @@ namespace CuteMobileSearch.DALFactory
             // The type name is built from the setting, so the "DAL" assembly must contain a
             // listServices type in a namespace named after that assembly.
             string typeName = assemblyDAL + ".listServices";
-            object objType = CreateObjectNoCache(assemblyDAL, typeName);
             // The cast throws InvalidCastException if the loaded type does not implement Ilist,
             // but a null from a missing type casts to null.
-            return (IDAL.Ilist)objType;
+            return (IDAL.Ilist)CreateObjectNoCache(assemblyDAL, typeName);
 
         }
 

@@ -29,8 +29,7 @@ namespace CuteMobileSearch.OleDAL
 			parameters[2].Value = objList.City;
 			parameters[3].Value = objList.Cardtype;
 
-			int res=OleDBHelper.ExecuteCommand(strSql.ToString(), parameters);
-            return res;
+			return OleDBHelper.ExecuteCommand(strSql.ToString(), parameters);
 		}
 
 
@@ -62,10 +61,9 @@ namespace CuteMobileSearch.OleDAL
             }
 
             OleDbDataReader dr = OleDBHelper.GetReader(strSql.ToString());
-            list models = new list();
             while (dr.Read())
             {
-                models = new list();
+                list models = new list();
                 if (dr["id"].ToString() != "")
                 {
                     models.Id = int.Parse(dr["id"].ToString());

@@ -34,9 +34,7 @@ namespace CuteMobileSearch.SQLServerDAL
             parameters[1].Value = objList.Code;
             parameters[2].Value = objList.City;
             parameters[3].Value = objList.Cardtype;
-            int rowsAffected;
-            rowsAffected = SqlServerDBHelper.ExecuteCommand(strSql.ToString(), parameters);
-            return rowsAffected;
+            return SqlServerDBHelper.ExecuteCommand(strSql.ToString(), parameters);
         }
 
         /// <summary>

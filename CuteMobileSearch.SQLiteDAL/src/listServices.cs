@@ -38,9 +38,7 @@ namespace CuteMobileSearch.SQLiteDAL
 			parameters[2].Value = objList.City;
 			parameters[3].Value = objList.Cardtype;
 
-			int result;
-			result = SqliteHelper.ExecuteCommand(strSql.ToString(), parameters);
-			return result;
+			return SqliteHelper.ExecuteCommand(strSql.ToString(), parameters);
 		}
 
 		#endregion  成员方法
