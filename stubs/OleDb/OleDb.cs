@@ -1,6 +1,7 @@
 // Stand-in for the Jet OLE DB provider, which cannot be had off Windows: the System.Data.OleDb types
-// with only the members that the Access storage (004) calls. The work goes to System.Data.SQLite on
-// the file that the connection string's Data Source names; Jet's @@IDENTITY is SQLite's last_insert_rowid().
+// with only the members that the Access storage (CuteMobileSearch.OleDAL) calls. The work goes to
+// System.Data.SQLite on the file that the connection string's Data Source names; Jet's @@IDENTITY is
+// SQLite's last_insert_rowid().
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.SQLite;
